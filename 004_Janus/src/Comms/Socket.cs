@@ -9,6 +9,25 @@ namespace Janus.Comms
     /// </summary>
     /// <param name="str"></param>
     internal delegate void StringParamDelegate(SimplSharpString str);
+
+    /// <summary>
+    /// The delegate types of the comms layer's events.
+    /// </summary>
+    public static class Socket
+    {
+        /// <summary>
+        /// The link came up (true) or went down (false)
+        /// </summary>
+        public delegate void J_SocketStatusChangeEventHandler(CommsInterface comms, bool connected);
+        /// <summary>
+        /// Bytes arrived
+        /// </summary>
+        public delegate void J_SocketRXEventHandler(CommsInterface comms, byte[] data);
+        /// <summary>
+        /// Bytes went out
+        /// </summary>
+        public delegate void J_SocketTXEventHandler(CommsInterface comms, byte[] data);
+    }
    
     /// <summary>
     /// Contract for a network client used by the comms layer. It extends CommsInterface, so it also
