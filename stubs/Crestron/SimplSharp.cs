@@ -20,10 +20,23 @@ namespace Crestron.SimplSharp
             return new SimplSharpString(value);
         }
 
+        public static implicit operator string(SimplSharpString value)
+        {
+            return value._value;
+        }
+
         public override string ToString()
         {
             return _value;
         }
+    }
+
+    /// <summary>
+    /// The program's start-up settings; ResolveHostName turns a host name into an address.
+    /// </summary>
+    public static class InitialParametersClass
+    {
+        public static Func<string, string> ResolveHostName { get; set; }
     }
 
     /// <summary>
