@@ -402,7 +402,7 @@ object ZONE1_VOLUME_SET_OnChange_115(Object __EventInfo__)
         // Zone 1 and zone 2 share one volume call, told apart by the zone number. The unsigned
         // analog value is widened to int without scaling, so any range check is left to the
         // driver.
-        AVRCSINSTANCE . fnSetVolume ( (ushort)( 1 ) , (int)ZONE1_VOLUME_SET  .UshortValue ) ; 
+        AVRCSINSTANCE . fnSetVolume ( (ushort)( 1 ) , ZONE1_VOLUME_SET  .UshortValue ) ; 
     }
     catch(Exception __e__) { ObjectCatchHandler(__e__); }
     finally { ObjectFinallyHandler(__eventArgs__); }
@@ -417,7 +417,7 @@ object ZONE2_VOLUME_SET_OnChange_116(Object __EventInfo__)
     {
         SplusExecutionContext __context__ = SplusThreadStartCode(__eventArgs__);
         __context__.SourceCodeLine = 479;
-        AVRCSINSTANCE . fnSetVolume ( (ushort)( 2 ) , (int)ZONE2_VOLUME_SET  .UshortValue ) ; 
+        AVRCSINSTANCE . fnSetVolume ( (ushort)( 2 ) , ZONE2_VOLUME_SET  .UshortValue ) ; 
     }
     catch(Exception __e__) { ObjectCatchHandler(__e__); }
     finally { ObjectFinallyHandler(__eventArgs__); }
@@ -435,7 +435,7 @@ object BASS_SET_OnChange_117(Object __EventInfo__)
         // The tone, balance, lip-sync, subwoofer and leveller inputs are passed on as their raw
         // unsigned values, from 0 to 65535. Any offset needed for negative settings must happen in
         // the driver.
-        AVRCSINSTANCE . fnSetBass ( (int)BASS_SET  .UshortValue ) ; 
+        AVRCSINSTANCE . fnSetBass ( BASS_SET  .UshortValue ) ; 
     }
     catch(Exception __e__) { ObjectCatchHandler(__e__); }
     finally { ObjectFinallyHandler(__eventArgs__); }
@@ -450,7 +450,7 @@ object TREBLE_SET_OnChange_118(Object __EventInfo__)
     {
         SplusExecutionContext __context__ = SplusThreadStartCode(__eventArgs__);
         __context__.SourceCodeLine = 481;
-        AVRCSINSTANCE . fnSetTreble ( (int)TREBLE_SET  .UshortValue ) ; 
+        AVRCSINSTANCE . fnSetTreble ( TREBLE_SET  .UshortValue ) ; 
     }
     catch(Exception __e__) { ObjectCatchHandler(__e__); }
     finally { ObjectFinallyHandler(__eventArgs__); }
@@ -465,7 +465,7 @@ object BALANCE_SET_OnChange_119(Object __EventInfo__)
     {
         SplusExecutionContext __context__ = SplusThreadStartCode(__eventArgs__);
         __context__.SourceCodeLine = 482;
-        AVRCSINSTANCE . fnSetBalance ( (int)BALANCE_SET  .UshortValue ) ; 
+        AVRCSINSTANCE . fnSetBalance ( BALANCE_SET  .UshortValue ) ; 
     }
     catch(Exception __e__) { ObjectCatchHandler(__e__); }
     finally { ObjectFinallyHandler(__eventArgs__); }
@@ -480,7 +480,7 @@ object LIPSYNC_SET_OnChange_120(Object __EventInfo__)
     {
         SplusExecutionContext __context__ = SplusThreadStartCode(__eventArgs__);
         __context__.SourceCodeLine = 483;
-        AVRCSINSTANCE . fnSetLipSync ( (int)LIPSYNC_SET  .UshortValue ) ; 
+        AVRCSINSTANCE . fnSetLipSync ( LIPSYNC_SET  .UshortValue ) ; 
     }
     catch(Exception __e__) { ObjectCatchHandler(__e__); }
     finally { ObjectFinallyHandler(__eventArgs__); }
@@ -495,7 +495,7 @@ object SUBWOOFER_TRIM_SET_OnChange_121(Object __EventInfo__)
     {
         SplusExecutionContext __context__ = SplusThreadStartCode(__eventArgs__);
         __context__.SourceCodeLine = 484;
-        AVRCSINSTANCE . fnSetSubWooferTrim ( (int)SUBWOOFER_TRIM_SET  .UshortValue ) ; 
+        AVRCSINSTANCE . fnSetSubWooferTrim ( SUBWOOFER_TRIM_SET  .UshortValue ) ; 
     }
     catch(Exception __e__) { ObjectCatchHandler(__e__); }
     finally { ObjectFinallyHandler(__eventArgs__); }
@@ -510,7 +510,7 @@ object SUBWOOFER_STEREO_TRIM_SET_OnChange_122(Object __EventInfo__)
     {
         SplusExecutionContext __context__ = SplusThreadStartCode(__eventArgs__);
         __context__.SourceCodeLine = 485;
-        AVRCSINSTANCE . fnSetSubWooferStereoTrim ( (int)SUBWOOFER_STEREO_TRIM_SET  .UshortValue ) ; 
+        AVRCSINSTANCE . fnSetSubWooferStereoTrim ( SUBWOOFER_STEREO_TRIM_SET  .UshortValue ) ; 
     }
     catch(Exception __e__) { ObjectCatchHandler(__e__); }
     finally { ObjectFinallyHandler(__eventArgs__); }
@@ -525,7 +525,7 @@ object DOLBY_LEVELLER_SET_OnChange_123(Object __EventInfo__)
     {
         SplusExecutionContext __context__ = SplusThreadStartCode(__eventArgs__);
         __context__.SourceCodeLine = 486;
-        AVRCSINSTANCE . fnSetDolbyLeveller ( (int)DOLBY_LEVELLER_SET  .UshortValue ) ; 
+        AVRCSINSTANCE . fnSetDolbyLeveller ( DOLBY_LEVELLER_SET  .UshortValue ) ; 
     }
     catch(Exception __e__) { ObjectCatchHandler(__e__); }
     finally { ObjectFinallyHandler(__eventArgs__); }
@@ -663,7 +663,7 @@ object DECODE_MODE_SET_OnChange_124(Object __EventInfo__)
                                                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt( ( __iPosition__ == 13 ) )  ) ) ) 
                                                             { 
                                                             __context__.SourceCodeLine = 528;
-                                                            AVRCSINSTANCE . fnModeRC5Command ( (ushort)( 1 ) , "DECODE_MODE_AURO_2D" ) ; 
+                                                            AVRCSINSTANCE . fnModeRC5Command ( (ushort)( 1 ) , "DECODE_MODE_AURO_MATIC" ) ; 
                                                             } 
                                                         
                                                         }

@@ -608,6 +608,48 @@ namespace UserModule_IXRONEX
         /// </summary>
         SplusNVRAM _SplusNVRAM = null;
         #endregion
+
+        /// <summary>
+        /// The wiring program creates the module; the driver and both locks exist before any signal does.
+        /// </summary>
+        public UserModuleClass_IXRONEX()
+        {
+            AVRCSINSTANCE = new Janus.Crestron.Alvezo.AVR10_Series.AVRCS();
+            STRING_MUTEX = new __CMutex__();
+            WORK_MUTEX = new __CMutex__();
+        }
+
+        /// <summary>
+        /// A lock that one thread takes and the same or another thread releases.
+        /// </summary>
+        public class __CMutex__
+        {
+            private readonly System.Threading.SemaphoreSlim _lock = new System.Threading.SemaphoreSlim(1, 1);
+
+            public void WaitForMutex()
+            {
+                _lock.Wait();
+            }
+
+            public void ReleaseMutex()
+            {
+                _lock.Release();
+            }
+        }
+
+        /// <summary>
+        /// The module's stored settings: it declares none, so there is no attribute to list.
+        /// </summary>
+        public class SplusNVRAM
+        {
+            public SplusNVRAM(SplusObject owner)
+            {
+            }
+
+            public void PopulateCustomAttributeList(bool topLevel)
+            {
+            }
+        }
         
         
         
