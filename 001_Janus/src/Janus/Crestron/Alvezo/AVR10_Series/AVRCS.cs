@@ -1779,7 +1779,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
                 // When the reply carries no queue tag, a single-character tag is taken from the
                 // data and matched by the one-character cases below.
                 if (tag == null || tag.Length == 0) {
-                    tag = data.Substring(0, 1);
+                    tag = ((char)threebytetag).ToString();
                 }
             }
 
