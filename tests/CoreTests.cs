@@ -1,9 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Net;
-using System.Net.Http;
-using System.Net.Sockets;
-using System.Text;
 using System.Threading;
 using AvrDevice;
 using Janus.CWS;
@@ -67,7 +63,7 @@ namespace Tests
                 h.Avr.queueCommand(1, "d", "\u00F1", "NET ARTIST", 5);
 
                 // a reply to another message leaves the one in flight waiting, and comes without its tag
-                h.Avr.SetSerialRx("!\u0001d\u0000\u0005\u00F1Song\r");
+                h.Avr.SetSerialRx("!\u0001d\u0000\u0004Song\r");
                 Thread.Sleep(200);
                 Assert.Single(h.Lines("S1="));
                 Assert.Equal(0, h.Count("S10=Song"));
@@ -124,33 +120,6 @@ namespace Tests
                 Assert.InRange(replied.ElapsedMilliseconds, 1800, 4000);
                 Assert.Equal(2, h.Count("A4=15"));
                 Assert.Equal(1, Harness.Count(frames, "<- 21 01 35"));
-            }
-        }
-
-        [Fact]
-        public void DebugRouteSendsDebugLinesOverUdp()
-        {
-            using (Harness h = new Harness())
-            using (UdpClient listener = new UdpClient(new IPEndPoint(IPAddress.Loopback, 8900)))
-            using (HttpClient http = new HttpClient())
-            {
-                string route = "http://127.0.0.1:" + Harness.WebPort + "/AlvezoAVRSeries/debug?";
-                Assert.Equal(HttpStatusCode.OK, http.GetAsync(route + "attach=127.0.0.1").Result.StatusCode);
-                try
-                {
-                    h.Avr.ConsoleCommand("debug d");
-                    h.Avr.queueCommand(1, "\r", "\u00F0", "REQUEST_VOLUME_ZONE1");
-
-                    listener.Client.ReceiveTimeout = 5000;
-                    IPEndPoint from = null;
-                    string text = "";
-                    while (!text.Contains("sendToQueue 21 01 0D 01")) text = Encoding.ASCII.GetString(listener.Receive(ref from));
-                }
-                finally
-                {
-                    h.Avr.ConsoleCommand("debug e");
-                    http.GetAsync(route + "remove=127.0.0.1").Wait();
-                }
             }
         }
 

@@ -1,11 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Reflection;
 using System.Threading;
 using AvrDevice;
 using Crestron.SimplSharp.WebScripting;
+using Example;
 using Janus.CWS;
 using Janus.Crestron.Alvezo.AVR10_Series;
+using UserModule_IXRONEX;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -13,12 +16,14 @@ namespace Tests
 {
     /// <summary>
     /// An AVRCS as a program joins it (web-scripting server first, then the driver and its outputs), with
-    /// each output recorded as a line: "D1=1", "A4=15", "S2=CONNECTED", "S1[3]=Radio".
+    /// each output recorded as a line: "D1=1", "A4=15", "S2=CONNECTED", "S1[3]=Radio"; or the user module as
+    /// the example's host runs it, its outputs recorded as the host prints them: "CONNECTED = 1".
     /// </summary>
     public sealed class Harness : IDisposable
     {
         public const int WebPort = 8081;
         public readonly AVRCS Avr;
+        public readonly ModuleHost Module;
         private readonly List<string> _lines = new List<string>();
 
         static Harness()
@@ -33,6 +38,23 @@ namespace Tests
             Avr.AnalogOutCallbackFn = (join, value) => _add("A" + join + "=" + value);
             Avr.StrOutCallbackFn = (join, text) => _add("S" + join + "=" + text);
             Avr.StrOutArrayCallbackFn = (join, index, text) => _add("S" + join + "[" + index + "]=" + text);
+        }
+
+        public Harness(string moduleIpAddress)
+        {
+            Module = new ModuleHost(moduleIpAddress, _add);
+            Avr = (AVRCS)typeof(UserModuleClass_IXRONEX).GetField("AVRCSINSTANCE", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Module.Module);
+        }
+
+        /// <summary>
+        /// Runs the host's input lines, "push NAME" and the like.
+        /// </summary>
+        public void Run(params string[] lines)
+        {
+            foreach (string line in lines)
+            {
+                if (!Module.Run(line)) throw new ArgumentException(line);
+            }
         }
 
         private void _add(string line)
