@@ -14,6 +14,7 @@ namespace Example
     /// </summary>
     public class ModuleHost
     {
+        // the join of the module's IP_ADDRESS parameter
         private const uint IP_ADDRESS = 10;
         private readonly Dictionary<string, object> _inputs = new Dictionary<string, object>();
         private readonly Action<string> _print;
