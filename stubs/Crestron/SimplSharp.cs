@@ -32,6 +32,24 @@ namespace Crestron.SimplSharp
     }
 
     /// <summary>
+    /// A device's network address as the host hands it to a driver.
+    /// </summary>
+    public class IPAddress
+    {
+        private readonly System.Net.IPAddress _address;
+
+        public IPAddress(string address)
+        {
+            _address = System.Net.IPAddress.Parse(address);
+        }
+
+        public override string ToString()
+        {
+            return _address.ToString();
+        }
+    }
+
+    /// <summary>
     /// The program's start-up settings; ResolveHostName turns a host name into an address.
     /// </summary>
     public static class InitialParametersClass

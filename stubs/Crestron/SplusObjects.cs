@@ -345,7 +345,7 @@ namespace Crestron.Logos.SplusObjects
 
         public string ResolveHostName(string hostName)
         {
-            foreach (IPAddress address in Dns.GetHostAddresses(hostName))
+            foreach (System.Net.IPAddress address in Dns.GetHostAddresses(hostName))
             {
                 if (address.AddressFamily == AddressFamily.InterNetwork) return address.ToString();
             }

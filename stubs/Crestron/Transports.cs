@@ -17,3 +17,24 @@ namespace Crestron.RAD.Common.Transports
         public abstract void Stop();
     }
 }
+
+namespace Crestron.RAD.Common.Transports
+{
+    /// <summary>
+    /// The host's TCP link for a driver; the drivers here open their own socket, so it does nothing.
+    /// </summary>
+    public class TcpTransport : ATransportDriver
+    {
+        public override void SendMethod(string message, object[] paramaters)
+        {
+        }
+
+        public override void Start()
+        {
+        }
+
+        public override void Stop()
+        {
+        }
+    }
+}
