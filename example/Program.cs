@@ -1,5 +1,6 @@
 // The host's part for trying the front ends by hand:
 //   dotnet run --project example -- module <ip> [web port]      (ip "" selects the serial link)
+//   dotnet run --project example -- driver <ip> [web port]
 using System;
 using System.Threading;
 using Crestron.SimplSharp.WebScripting;
@@ -11,20 +12,22 @@ namespace Example
     {
         public static int Main(string[] args)
         {
-            if (args.Length < 2 || args[0] != "module")
+            if (args.Length < 2 || (args[0] != "module" && args[0] != "driver"))
             {
-                Console.WriteLine("usage: example module <ip> [web port]");
+                Console.WriteLine("usage: example module|driver <ip> [web port]");
                 return 1;
             }
             CwsServer.hcwsServer = new HttpCwsServer(args.Length > 2 ? int.Parse(args[2]) : 8080);
-            ModuleHost host = new ModuleHost(args[1], Console.WriteLine);
+            Func<string, bool> run = (args[0] == "driver") ? new DriverHost(args[1], Console.WriteLine).Run
+                : new ModuleHost(args[1], Console.WriteLine).Run;
 
             string line;
             while ((line = Console.ReadLine()) != null)
             {
-                if (line.Trim().Length > 0 && !host.Run(line))
+                if (line.Trim().Length > 0 && !run(line))
                 {
-                    Console.WriteLine("? push NAME | push NAME[i] | analog NAME value | serial NAME text (\\xNN for any byte)");
+                    Console.WriteLine((args[0] == "driver") ? "? COMMAND [args] (e.g. SetVolume 40, SetAudioInput SetSat) | attr \"ID\" value"
+                        : "? push NAME | push NAME[i] | analog NAME value | serial NAME text (\\xNN for any byte)");
                 }
             }
             Thread.Sleep(Timeout.Infinite);
