@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Reflection;
 using System.Threading;
+using AVReceiverSolution;
 using AvrDevice;
 using Crestron.SimplSharp.WebScripting;
 using Example;
@@ -16,14 +17,16 @@ namespace Tests
 {
     /// <summary>
     /// An AVRCS as a program joins it (web-scripting server first, then the driver and its outputs), with
-    /// each output recorded as a line: "D1=1", "A4=15", "S2=CONNECTED", "S1[3]=Radio"; or the user module as
-    /// the example's host runs it, its outputs recorded as the host prints them: "CONNECTED = 1".
+    /// each output recorded as a line: "D1=1", "A4=15", "S2=CONNECTED", "S1[3]=Radio"; or the user module or the
+    /// driver as the example's host runs it, what it reports recorded as the host prints it: "CONNECTED = 1".
     /// </summary>
     public sealed class Harness : IDisposable
     {
         public const int WebPort = 8081;
         public readonly AVRCS Avr;
         public readonly ModuleHost Module;
+        public readonly DriverHost Driver;
+        private readonly Func<string, bool> _run;
         private readonly List<string> _lines = new List<string>();
 
         static Harness()
@@ -40,20 +43,28 @@ namespace Tests
             Avr.StrOutArrayCallbackFn = (join, index, text) => _add("S" + join + "[" + index + "]=" + text);
         }
 
-        public Harness(string moduleIpAddress)
+        public Harness(string ipAddress, bool driver = false)
         {
-            Module = new ModuleHost(moduleIpAddress, _add);
+            if (driver)
+            {
+                Driver = new DriverHost(ipAddress, _add);
+                Avr = ((AVRProtocol)Driver.Driver.ReceiverProtocol).instance;
+                _run = Driver.Run;
+                return;
+            }
+            Module = new ModuleHost(ipAddress, _add);
             Avr = (AVRCS)typeof(UserModuleClass_IXRONEX).GetField("AVRCSINSTANCE", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Module.Module);
+            _run = Module.Run;
         }
 
         /// <summary>
-        /// Runs the host's input lines, "push NAME" and the like.
+        /// Runs the host's input lines, "push NAME" or "SetVolume 40" and the like.
         /// </summary>
         public void Run(params string[] lines)
         {
             foreach (string line in lines)
             {
-                if (!Module.Run(line)) throw new ArgumentException(line);
+                if (!_run(line)) throw new ArgumentException(line);
             }
         }
 

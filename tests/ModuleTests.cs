@@ -17,50 +17,12 @@ namespace Tests
     /// </summary>
     public class ModuleTests
     {
-        private sealed class OnTcp : IDisposable
-        {
-            public readonly Receiver Device = new Receiver("127.0.0.1", 50000);
-            public readonly List<string> Frames;
-            public readonly Harness H;
-
-            public OnTcp()
-            {
-                Frames = Harness.Record(Device);
-                H = new Harness("127.0.0.1");
-                Assert.True(H.WaitFor("CONNECTED = 1"));
-            }
-
-            public void Got(params string[] frames)
-            {
-                foreach (string frame in frames)
-                {
-                    Assert.True(Harness.Wait(() => Harness.Count(Frames, "<- " + frame) > 0, 5000), frame);
-                }
-            }
-
-            public void Shows(params string[] lines)
-            {
-                foreach (string line in lines) Assert.True(H.WaitFor(line), line);
-            }
-
-            public void Report(byte zone, byte code, params byte[] data)
-            {
-                Device.Report(zone, code, data);
-            }
-
-            public void Dispose()
-            {
-                H.Dispose();
-                Device.Dispose();
-            }
-        }
-
         [Fact]
         public void StartsOnTcpAndSendsTheFullPoll()
         {
             using (OnTcp t = new OnTcp())
             {
-                t.Shows("CONNECTION_STATUS = CONNECTED");
+                t.Shows("CONNECTED = 1", "CONNECTION_STATUS = CONNECTED");
                 // sources and power (every poll), input configuration and firmware (the full poll only)
                 t.Got("21 01 1D 01 F0 0D", "21 02 1D 01 F0 0D", "21 02 00 01 F0 0D", "21 01 28 01 F0 0D", "21 01 04 01 F1 0D");
             }
