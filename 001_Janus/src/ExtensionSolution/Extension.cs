@@ -86,7 +86,24 @@ namespace ExtensionSolution
 
 	public virtual void SetSurroundModes()
 	{
+      _stereoModes["Stereo"] = "DECODE_MODE_STEREO";
+      _stereoModes["Dolby Surround"] = "DECODE_MODE_DOLBY_SURROUND";
+      _stereoModes["Neo:6 Cinema"] = "DECODE_MODE_NEO_6_CINEMA";
+      _stereoModes["Neo:6 Music"] = "DECODE_MODE_NEO_6_MUSIC";
+      _stereoModes["5/7 Channel Stereo"] = "DECODE_MODE_5_7_CH_STEREO";
+      _stereoModes["DTS Neural:X"] = "DECODE_MODE_DTS_NEURAL_X";
+      _stereoModes["DTS Virtual:X"] = "DECODE_MODE_DTS_VIRTUAL_X";
+      _stereoModes["Auro-Matic 3D"] = "DECODE_MODE_AURO_MATIC_3D";
+      _stereoModes["Auro-2D"] = "DECODE_MODE_AURO_MATIC";
 
+      _multiChanModes["Stereo"] = "DECODE_MODE_STEREO";
+      _multiChanModes["Multi-Channel"] = "DECODE_MODE_MULTI_CHANNEL";
+      _multiChanModes["Dolby Surround"] = "DECODE_MODE_DOLBY_SURROUND";
+      _multiChanModes["DTS Neural:X"] = "DECODE_MODE_DTS_NEURAL_X";
+      _multiChanModes["DTS Virtual:X"] = "DECODE_MODE_DTS_VIRTUAL_X";
+      _multiChanModes["Auro Native"] = "DECODE_MODE_AURO_NATIVE";
+      _multiChanModes["Auro-Matic 3D"] = "DECODE_MODE_AURO_MATIC_3D";
+      _multiChanModes["Auro-2D"] = "DECODE_MODE_AURO_MATIC";
 	}
 
     void _updateSurroundModes(Dictionary<string, string> surroundModes)
