@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.IO;
 using System.Threading;
 using Xunit;
 
@@ -15,26 +14,10 @@ namespace Tests
         private const string Muted = "Volume = {\"VolumeIs\":0,\"MuteIsOn\":true}";
         private const string Unmuted = "Volume = {\"VolumeIs\":0,\"MuteIsOn\":false}";
 
-        private static string Printed(Action action)
-        {
-            TextWriter console = Console.Out;
-            StringWriter printed = new StringWriter();
-            Console.SetOut(TextWriter.Synchronized(printed));
-            try
-            {
-                action();
-            }
-            finally
-            {
-                Console.SetOut(console);
-            }
-            return printed.ToString();
-        }
-
         [Fact]
         public void StartsOnTheHomePollAndReportsTheLinkFiveSecondsAfterItChanges()
         {
-            using (OnTcp t = new OnTcp(true))
+            using (OnTcp t = new OnTcp("driver"))
             {
                 Stopwatch watch = Stopwatch.StartNew();
                 Assert.True(t.H.WaitFor("Connection = true", 1, 8000));
@@ -53,7 +36,7 @@ namespace Tests
         [Fact]
         public void PowerCommandsAndPowerReplies()
         {
-            using (OnTcp t = new OnTcp(true))
+            using (OnTcp t = new OnTcp("driver"))
             {
                 t.H.Run("PowerOn", "PowerOff");
                 t.Got("21 01 08 02 10 7B 0D", "21 01 08 02 10 7C 0D");
@@ -67,7 +50,7 @@ namespace Tests
         [Fact]
         public void MuteCommandsAndMuteReplies()
         {
-            using (OnTcp t = new OnTcp(true))
+            using (OnTcp t = new OnTcp("driver"))
             {
                 t.H.Run("MuteOn");
                 t.Got("21 01 08 02 10 1A 0D");
@@ -88,7 +71,7 @@ namespace Tests
         [Fact]
         public void VolumeSetRampStopAndReplies()
         {
-            using (OnTcp t = new OnTcp(true))
+            using (OnTcp t = new OnTcp("driver"))
             {
                 t.Report(1, 0x0D, 0x2D);
                 t.Shows("Volume = {\"VolumeIs\":45,\"MuteIsOn\":false}");
@@ -110,7 +93,7 @@ namespace Tests
         [Fact]
         public void BassAndTrebleSetStepAndFollowReplies()
         {
-            using (OnTcp t = new OnTcp(true))
+            using (OnTcp t = new OnTcp("driver"))
             {
                 // 0-100 onto 0-24, centred on 12
                 t.H.Run("SetBass 50", "SetTreble 100");
@@ -130,9 +113,9 @@ namespace Tests
         [Fact]
         public void InputsSendTheMappedSourceAndAnUnmappedOneNothing()
         {
-            using (OnTcp t = new OnTcp(true))
+            using (OnTcp t = new OnTcp("driver"))
             {
-                string printed = Printed(() => t.H.Run("SetAudioInput SetSat", "SetAudioInput 99", "SetVideoInput SetAux2"));
+                string printed = Harness.Printed(() => t.H.Run("SetAudioInput SetSat", "SetAudioInput 99", "SetVideoInput SetAux2"));
                 Assert.Contains("SetAudioInput - Invalid Audio Connection = 99", printed);
                 t.Got("21 01 08 02 10 62 0D", "21 01 08 02 10 61 0D");
                 // the zone is off, so each source is sent after a power on
@@ -143,7 +126,7 @@ namespace Tests
         [Fact]
         public void ZoneTwoCommandsAndReplies()
         {
-            using (OnTcp t = new OnTcp(true))
+            using (OnTcp t = new OnTcp("driver"))
             {
                 t.H.Run("OverrideZonePowerOn", "OverrideZonePowerOff", "OverrideZoneMuteOn", "OverrideZoneMuteOff",
                     "OverrideZoneSetAudioInputSource SetUtility");
@@ -171,12 +154,12 @@ namespace Tests
         [Fact]
         public void MaxVolumeAndSupportAttributes()
         {
-            using (OnTcp t = new OnTcp(true))
+            using (OnTcp t = new OnTcp("driver"))
             {
                 // 0-100 onto 0-90
                 t.H.Run("attr \"Max Volume\" 10", "SetVolume 100");
                 t.Got("21 01 0D 01 5A 0D");
-                string printed = Printed(() => t.H.Run("attr \"Max Volume\" ten", "attr Support \"debug d\""));
+                string printed = Harness.Printed(() => t.H.Run("attr \"Max Volume\" ten", "attr Support \"debug d\""));
                 Assert.Contains("Error Setting Max Volume with : ten", printed);
                 Assert.Contains("debug level d", printed);
                 t.H.Avr.ConsoleCommand("debug e");

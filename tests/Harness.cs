@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using AVReceiverSolution;
@@ -17,8 +18,9 @@ namespace Tests
 {
     /// <summary>
     /// An AVRCS as a program joins it (web-scripting server first, then the driver and its outputs), with
-    /// each output recorded as a line: "D1=1", "A4=15", "S2=CONNECTED", "S1[3]=Radio"; or the user module or the
-    /// driver as the example's host runs it, what it reports recorded as the host prints it: "CONNECTED = 1".
+    /// each output recorded as a line: "D1=1", "A4=15", "S2=CONNECTED", "S1[3]=Radio"; or a front end (user
+    /// module, driver, extension) as the example's host runs it, what it reports recorded as the host prints it:
+    /// "CONNECTED = 1".
     /// </summary>
     public sealed class Harness : IDisposable
     {
@@ -26,6 +28,7 @@ namespace Tests
         public readonly AVRCS Avr;
         public readonly ModuleHost Module;
         public readonly DriverHost Driver;
+        public readonly ExtensionHost Extension;
         private readonly Func<string, bool> _run;
         private readonly List<string> _lines = new List<string>();
 
@@ -43,13 +46,20 @@ namespace Tests
             Avr.StrOutArrayCallbackFn = (join, index, text) => _add("S" + join + "[" + index + "]=" + text);
         }
 
-        public Harness(string ipAddress, bool driver = false)
+        public Harness(string ipAddress, string frontEnd = "module")
         {
-            if (driver)
+            if (frontEnd == "driver")
             {
                 Driver = new DriverHost(ipAddress, _add);
                 Avr = ((AVRProtocol)Driver.Driver.ReceiverProtocol).instance;
                 _run = Driver.Run;
+                return;
+            }
+            if (frontEnd == "extension")
+            {
+                Extension = new ExtensionHost(ipAddress, _add);
+                Avr = Extension.Extension._instance;
+                _run = Extension.Run;
                 return;
             }
             Module = new ModuleHost(ipAddress, _add);
@@ -97,6 +107,25 @@ namespace Tests
                 Thread.Sleep(20);
             }
             return true;
+        }
+
+        /// <summary>
+        /// What the console got while the action ran.
+        /// </summary>
+        public static string Printed(Action action)
+        {
+            TextWriter console = Console.Out;
+            StringWriter printed = new StringWriter();
+            Console.SetOut(TextWriter.Synchronized(printed));
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            return printed.ToString();
         }
 
         /// <summary>

@@ -14,12 +14,12 @@ namespace Tests
         public readonly List<string> Frames;
         public readonly Harness H;
 
-        public OnTcp(bool driver = false)
+        public OnTcp(string frontEnd = "module")
         {
             Frames = Harness.Record(Device);
-            H = new Harness("127.0.0.1", driver);
-            // the link is up once the first poll arrives
-            Got("21 01 1D 01 F0 0D");
+            H = new Harness("127.0.0.1", frontEnd);
+            // the link is up once a first frame arrives
+            Got("21");
         }
 
         public void Got(params string[] frames)
