@@ -16,10 +16,7 @@ namespace Crestron.RAD.Common.Transports
 
         public abstract void Stop();
     }
-}
 
-namespace Crestron.RAD.Common.Transports
-{
     /// <summary>
     /// The host's TCP link for a driver; the drivers here open their own socket, so it does nothing.
     /// </summary>
