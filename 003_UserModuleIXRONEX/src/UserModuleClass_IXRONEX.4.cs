@@ -400,8 +400,7 @@ object ZONE1_VOLUME_SET_OnChange_115(Object __EventInfo__)
         SplusExecutionContext __context__ = SplusThreadStartCode(__eventArgs__);
         __context__.SourceCodeLine = 478;
         // Zone 1 and zone 2 share one volume call, told apart by the zone number. The unsigned
-        // analog value is widened to int without scaling, so any range check is left to the
-        // driver.
+        // analog value is passed on unscaled, so any range check is left to the driver.
         AVRCSINSTANCE . fnSetVolume ( (ushort)( 1 ) , ZONE1_VOLUME_SET  .UshortValue ) ; 
     }
     catch(Exception __e__) { ObjectCatchHandler(__e__); }

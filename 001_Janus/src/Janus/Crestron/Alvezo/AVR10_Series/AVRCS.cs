@@ -1776,8 +1776,8 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
             byte threebytetag = data.Length > 0 ? Convert.ToByte(data[0]) : (byte)0;
             if (threebytetag >= (byte)0xF0 && threebytetag <= (byte)0xF5) {
                 data = data.Substring(1);
-                // When the reply carries no queue tag, a single-character tag is taken from the
-                // data and matched by the one-character cases below.
+                // When the reply carries no queue tag, its request byte (0xF0 to 0xF5) becomes a
+                // single-character tag, matched by the one-character cases below.
                 if (tag == null || tag.Length == 0) {
                     tag = ((char)threebytetag).ToString();
                 }
