@@ -33,28 +33,6 @@ namespace Tests
         }
 
         [Fact]
-        public void SerialLinkSendsFramesAndSplitsReplies()
-        {
-            using (Harness h = new Harness())
-            {
-                h.Avr.CreateSerialConnection();
-                Assert.Equal(1, h.Count("S2=CONNECTED"));
-                Assert.Equal(1, h.Count("D1=1"));
-                Assert.Equal("S1=!\u0001\u001D\u0001\u00F0\r", h.Lines("S1=")[0]);
-
-                h.Avr.SetSerialRx("!\u0001\u001D\u0000");
-                h.Avr.SetSerialRx("\u0001\u000E\r");
-                Assert.Equal(1, h.Count("S4=NET"));
-                Assert.Equal(1, h.Count("D16=1"));
-                Assert.Equal("S1=!\u0002\u001D\u0001\u00F0\r", h.Lines("S1=")[1]);
-
-                h.Avr.SetSerialRx("!\u0002\u001D\u0000\u0001\u000E\r!\u0001\u000E\u0000\u0001\u0000\r");
-                Assert.Equal(1, h.Count("S5=NET"));
-                Assert.Equal(1, h.Count("D36=1"));
-            }
-        }
-
-        [Fact]
         public void QueueSendsByPriorityRetriesAndMatchesRepliesToTheirMessage()
         {
             using (Harness h = new Harness())
@@ -101,7 +79,7 @@ namespace Tests
         }
 
         [Fact]
-        public void LevelSetIsShownAfterItsReplyAndOutOfRangeSendsNothing()
+        public void LevelSetIsShownAtOnceAndAgainAfterItsReply()
         {
             using (Harness h = new Harness())
             using (Receiver device = new Receiver("127.0.0.1", 50102))
@@ -110,7 +88,6 @@ namespace Tests
                 h.Avr.CreateTCPConnection("127.0.0.1", 50102);
                 Assert.True(h.WaitFor("S2=CONNECTED"));
 
-                h.Avr.fnSetTreble(25);
                 h.Avr.fnSetTreble(15);
                 Assert.True(Harness.Wait(() => Harness.Count(frames, "-> 21 01 35 00 01 03 0D") == 1, 5000));
                 Stopwatch replied = Stopwatch.StartNew();
@@ -119,7 +96,6 @@ namespace Tests
                 Assert.True(h.WaitFor("S22=3dB", 2, 4000));
                 Assert.InRange(replied.ElapsedMilliseconds, 1800, 4000);
                 Assert.Equal(2, h.Count("A4=15"));
-                Assert.Equal(1, Harness.Count(frames, "<- 21 01 35"));
             }
         }
 

@@ -79,8 +79,9 @@ namespace Tests
                 t.Got("21 01 0D 01 28 0D");
                 t.Shows("Volume = {\"VolumeIs\":40,\"MuteIsOn\":false}");
 
+                // held, it keeps rising; released, it stops
                 t.H.Run("PressVolumeUp");
-                t.Got("21 01 0D 01 29 0D");
+                t.Got("21 01 0D 01 29 0D", "21 01 0D 01 2A 0D");
                 t.H.Run("ReleaseVolume");
                 Func<int> steps = () => t.Frames.FindAll(f => f.StartsWith("<- 21 01 0D 01") && !f.Contains("F0")).Count;
                 int sent;

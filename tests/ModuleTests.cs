@@ -45,6 +45,11 @@ namespace Tests
                 Assert.InRange(watch.ElapsedMilliseconds, 0, 2000);
                 Assert.True(h.WaitFor("ZONE1_IS_NET = 1"));
                 Assert.True(h.WaitFor("SERIAL_TX = !\\x02\\x1D\\x01\\xF0\\x0D"));
+
+                // two replies in one chunk
+                h.Run("serial SERIAL_RX !\\x02\\x1D\\x00\\x01\\x0E\\x0D!\\x01\\x0E\\x00\\x01\\x00\\x0D");
+                Assert.True(h.WaitFor("ZONE2_CURRENT_SOURCE = NET"));
+                Assert.True(h.WaitFor("ZONE1_MUTE_IS_ON = 1"));
             }
         }
 
