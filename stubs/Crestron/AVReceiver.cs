@@ -77,13 +77,13 @@ namespace Crestron.RAD.DeviceTypes.RADAVReceiver
         public bool IsMuted
         {
             get { return _isMuted; }
-            set { _isMuted = value; StateChanged?.Invoke(this); }
+            set { _isMuted = value; if (StateChanged != null) StateChanged(this); }
         }
 
         public uint VolumePercent
         {
             get { return _volumePercent; }
-            set { _volumePercent = value; StateChanged?.Invoke(this); }
+            set { _volumePercent = value; if (StateChanged != null) StateChanged(this); }
         }
     }
 
@@ -134,7 +134,7 @@ namespace Crestron.RAD.DeviceTypes.RADAVReceiver
 
         protected void FireEvent(AvrStateObjects state, object value)
         {
-            StateChanged?.Invoke(state, value);
+            if (StateChanged != null) StateChanged(state, value);
         }
 
         protected void ConnectionChanged(bool connection)

@@ -1,5 +1,5 @@
 // Stand-in for the home-automation host's extension framework (Crestron.RAD): only the members this project
-// calls. It keeps what an extension commits and tells the host, and hands the host's command for an object of
+// calls. It holds what an extension sets until it commits, then tells the host, and hands the host's command for an object of
 // the extension's UI back to it.
 using System;
 using System.Collections.Generic;
@@ -50,11 +50,6 @@ namespace Crestron.RAD.DeviceTypes.ExtensionDevice
         /// </summary>
         public event Action<string, object> Committed;
 
-        /// <summary>
-        /// The values committed so far.
-        /// </summary>
-        public Dictionary<string, object> Values { get; } = new Dictionary<string, object>();
-
         public int Port { get; set; }
 
         public bool Connected
@@ -83,8 +78,7 @@ namespace Crestron.RAD.DeviceTypes.ExtensionDevice
 
         private void _tell(string key, object value)
         {
-            lock (Values) Values[key] = value;
-            Committed?.Invoke(key, value);
+            if (Committed != null) Committed(key, value);
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace Crestron.SimplSharp.WebScripting
         void HandleCwsContext(HttpCwsContext context);
     }
 
-    public class HttpCwsServer : IDisposable
+    public class HttpCwsServer
     {
         private readonly HttpListener _listener = new HttpListener();
         private readonly Dictionary<string, IHttpCwsHandler> _routes = new Dictionary<string, IHttpCwsHandler>();
@@ -76,11 +76,6 @@ namespace Crestron.SimplSharp.WebScripting
                 }
                 cwsContext.Response.Write("", true);
             }
-        }
-
-        public void Dispose()
-        {
-            _listener.Close();
         }
     }
 

@@ -137,7 +137,7 @@ namespace Janus.ExtensionUI
 
             internal void Run(EUIListButton sender, string[] parameters)
             {
-                OnCommand?.Invoke(sender, new EUICommandEventArgs<EUIListButton>(parameters));
+                if (OnCommand != null) OnCommand(sender, new EUICommandEventArgs<EUIListButton>(parameters));
             }
         }
     }
