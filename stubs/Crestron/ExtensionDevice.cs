@@ -1,6 +1,6 @@
 // Stand-in for the home-automation host's extension framework (Crestron.RAD): only the members this project
-// calls. It holds what an extension sets until it commits, then tells the host, and hands the host's command for an object of
-// the extension's UI back to it.
+// calls. It holds what an extension sets until it commits, then tells the host, and hands the host's command
+// for an object of the extension's UI back to it.
 using System;
 using System.Collections.Generic;
 using Crestron.RAD.Common.Enums;
