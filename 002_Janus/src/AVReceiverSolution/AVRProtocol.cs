@@ -129,6 +129,7 @@ namespace AVReceiverSolution
             DBG.d("Dispose()");
             base.Dispose();
             instance.Dispose();
+            _connectedDelay.Dispose();
         }
 
         private Action<string> _onCheckCustomLogger(Debug debugObj)

@@ -54,6 +54,7 @@ namespace Janus.Debug
                 case "GET":
                     {
                         JObject objUdp = new JObject();
+                        ushort port;
                         context.Response.StatusCode = 404;
                         
                         foreach (string key in context.Request.QueryString)
@@ -80,10 +81,10 @@ namespace Janus.Debug
                                     objUdp.Add(new JProperty("remove", val));
                                     context.Response.StatusCode = 200;
                                 }
-                                else if (key.ToLower() == "port")
+                                else if (key.ToLower() == "port" && ushort.TryParse(val, out port))
                                 {
-                                    this._setBroadcastPort(short.Parse(val));
-                                    objUdp.Add(new JProperty("port", short.Parse(val)));
+                                    this._setBroadcastPort(port);
+                                    objUdp.Add(new JProperty("port", port));
                                     context.Response.StatusCode = 200;
                                 }
                             }
@@ -177,19 +178,20 @@ namespace Janus.Debug
             using(this._clientsLock.Acquire())
             {
 
-                try
+                foreach (string key in new List<string>(this._udpClients.Keys))
                 {
-                    foreach (string key in new List<string>(this._udpClients.Keys))
+                    try
                     {
                         this._udpClients[key].DisableUDPServer();
                         this._udpClients[key].Dispose();
                         this._udpClients[key] = new UDPServer(key, this._port, 30000);
                         this._udpClients[key].EnableUDPServer();
                     }
-                }
-                catch (Exception e)
-                {
-                    CrestronConsole.PrintLine(string.Format("_setBroadcastPort : Exception - {0}", e.ToString()));
+                    catch (Exception e)
+                    {
+                        this._udpClients.Remove(key);
+                        CrestronConsole.PrintLine(string.Format("_setBroadcastPort : Exception - {0}", e.ToString()));
+                    }
                 }
             }
         }
