@@ -28,6 +28,11 @@ namespace Tests
 
                 device = new Receiver("127.0.0.1", 50101);
                 Assert.True(h.WaitFor("S2=CONNECTED", 2, 8000));
+
+                // disposed with a connection status callback given, it still closes the link
+                h.Avr.ConnStatusCallbackFn = (state, oldState) => { };
+                h.Avr.Dispose();
+                Assert.True(h.WaitFor("S2=DISCONNECTED", 2, 1000));
                 device.Dispose();
             }
         }

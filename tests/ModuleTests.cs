@@ -7,6 +7,9 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using AvrDevice;
+using Crestron.SimplSharp.WebScripting;
+using Janus.CWS;
+using Janus.Crestron.Alvezo.AVR10_Series;
 using Xunit;
 
 namespace Tests
@@ -90,6 +93,10 @@ namespace Tests
                 Assert.True(Harness.Wait(() => Harness.Count(t.Frames, "<- 21 02 08 02 17 13 0D") == 2, 5000));
                 Assert.Equal(1, Harness.Count(t.Frames, "<- 21 01 08 02 10 1B 0D"));
                 t.Report(2, 0x1D, 0x0E);
+
+                // each source woke only its own zone from standby
+                Assert.Equal(1, Harness.Count(t.Frames, "<- 21 01 08 02 10 7B 0D"));
+                Assert.Equal(1, Harness.Count(t.Frames, "<- 21 02 08 02 17 7B 0D"));
             }
         }
 
@@ -149,9 +156,9 @@ namespace Tests
 
                 t.H.Run("analog TREBLE_SET 25");
                 Thread.Sleep(300);
-                t.H.Run("push BALANCE_UP", "analog SUBWOOFER_STEREO_TRIM_SET 24");
-                t.Got("21 01 3B 01 01 0D", "21 01 45 01 04 0D");
-                t.Shows("SUBWOOFER_STEREO_TRIM_TXT = 4");
+                t.H.Run("push BALANCE_UP", "analog SUBWOOFER_STEREO_TRIM_SET 24", "analog SUBWOOFER_TRIM_SET 24");
+                t.Got("21 01 3B 01 01 0D", "21 01 45 01 04 0D", "21 01 3F 01 04 0D");
+                t.Shows("SUBWOOFER_STEREO_TRIM_TXT = 4", "SUBWOOFER_TRIM_TXT = 4");
                 Assert.Equal(0, Harness.Count(t.Frames, "<- 21 01 35 01 0D"));
 
                 // a reply is shown once its 2 s have passed
@@ -232,10 +239,38 @@ namespace Tests
                     IPEndPoint from = null;
                     string text = "";
                     while (!text.Contains("sendToQueue")) text = Encoding.ASCII.GetString(listener.Receive(ref from));
+
+                    // any port up to 65535 can be set; a port that is no number is not taken
+                    using (UdpClient other = new UdpClient(new IPEndPoint(IPAddress.Loopback, 40000)))
+                    {
+                        Assert.Equal(HttpStatusCode.OK, http.GetAsync(route + "port=40000").Result.StatusCode);
+                        Assert.Contains("No valid parameters", http.GetAsync(route + "port=x").Result.Content.ReadAsStringAsync().Result);
+                        t.H.Run("serial CUSTOM_COMMAND !\\x01\\x7E\\x01\\x56\\x0D");
+                        other.Client.ReceiveTimeout = 5000;
+                        text = "";
+                        while (!text.Contains("sendToQueue")) text = Encoding.ASCII.GetString(other.Receive(ref from));
+                    }
+
+                    // a driver made while no server is given gets no route, and the next one made with a server does
+                    HttpCwsServer server = CwsServer.hcwsServer;
+                    JanusCwsHelper.Get.unRegisterCws();
+                    CwsServer.hcwsServer = null;
+                    try
+                    {
+                        new AVRCS().Dispose();
+                        new AVRCS().Dispose();
+                    }
+                    finally
+                    {
+                        CwsServer.hcwsServer = server;
+                    }
+                    new AVRCS().Dispose();
+                    Assert.Equal(HttpStatusCode.OK, http.GetAsync(route + "consolecommand=debug%20e").Result.StatusCode);
                 }
                 finally
                 {
                     t.H.Avr.ConsoleCommand("debug e");
+                    http.GetAsync(route + "port=8900").Wait();
                     http.GetAsync(route + "remove=127.0.0.1").Wait();
                 }
             }

@@ -292,6 +292,9 @@ namespace ExtensionSolution
         case    00009:
             _currentModeLabel.Line1Label = "Reserved";
           break;
+        case    00010:
+            _currentModeLabel.Line1Label = "Dolby Virtual Height";
+          break;
         case    00008:
             _currentModeLabel.Line1Label = "DTS Virtual:X";
           break;
@@ -329,7 +332,8 @@ namespace ExtensionSolution
 	{
 		base.Dispose();
     DBG.d("HOME Dispose");
-    _instance.Dispose();
+    if (_instance != null)
+      _instance.Dispose();
 	}
 	#endregion
 

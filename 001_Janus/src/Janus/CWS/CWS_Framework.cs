@@ -63,13 +63,14 @@ namespace Janus.CWS {
             unRegisterCws();
             _driver = driver;
 
-            // A failure here is logged and swallowed, so the driver is stored in _driver even if
-            // its route never reached the server.
+            // A failure here is logged and the driver is not kept, as its route never reached the
+            // server.
             try {
                 DBG.d("RegisterCwsRoute , Route = " + _driver.CwsRoute);
                 CwsServer.hcwsServer.RegisterCWSRoute(_driver.CwsRoute, _driver);
             } catch (Exception ex) {
                 DBG.e("Exception Registering CWS Client : " + ex.Message);
+                _driver = null;
             }
         }
 

@@ -343,12 +343,11 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
             OFFSET = 0
         }
         /// <summary>
-        /// Sub trim uses OFFSET 20 although MAX is 20, so the panel range only reaches zero and
-        /// negative offsets.
+        /// Sub trim panel 0-40 with 20 as zero, like the sub stereo trim.
         /// </summary>
         public enum SubTrim : int {
             MIN = 0,
-            MAX = 20,
+            MAX = 40,
             INCREMENT = 1,
             OFFSET = 20
         }
@@ -823,9 +822,9 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
                 //  "Asyncronous" : Attempt to get these queries done on wake up
                 if (_pollState == 0 || _pollState % 12 == 11) {                
                     queueCommand(1, "\u000F", "\u00F0", "REQUEST_DIRECT_MODE", priority);
-                    queueCommand(1, "\u0010", "\u00F0", "GET_2CH_MODE");
-                    queueCommand(1, "\u0011", "\u00F0", "GET_MCH_MODE");
-                    queueCommand(1, "C", "\u00F0", "GET_AUDIO_FORMAT");
+                    queueCommand(1, "\u0010", "\u00F0", "GET_2CH_MODE", priority);
+                    queueCommand(1, "\u0011", "\u00F0", "GET_MCH_MODE", priority);
+                    queueCommand(1, "C", "\u00F0", "GET_AUDIO_FORMAT", priority);
                 }
             }
 
@@ -1432,7 +1431,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
                     AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, feedbackValue);    
                     break;
                 case 13:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.DTS_VIRTUAL_X);
+                    feedbackValue = Convert.ToUInt16(DecodeMode.DOLBY_VIRTUAL_HEIGHT);
                     AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, feedbackValue);    
                     break;
                 case 14:
@@ -1499,7 +1498,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
                     AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, feedbackValue);    
                     break;
                 case 13:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.DTS_VIRTUAL_X);
+                    feedbackValue = Convert.ToUInt16(DecodeMode.DOLBY_VIRTUAL_HEIGHT);
                     AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, feedbackValue);    
                     break;
                 case 14:
@@ -2058,10 +2057,10 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
 
             //  Wake amp if in standby
             if ((zone == 1) && (!_z1PowerOn)) {
-                fnPower(1, "ON");
+                fnPower(1, "ZONE 1 ON");
             }
             else if ((zone == 2) && (!_z2PowerOn)) {
-                fnPower(2, "ON");
+                fnPower(2, "ZONE 2 ON");
             }
 
             fnRC5Command(zone, command);
@@ -2690,6 +2689,14 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
             
             DBG.i("CreateTCPConnection,  " + Ip_Address + " port = " + Port);
 
+            // A connection made before is closed and released.
+            if (_msgHandlerNew != null) {
+                this._msgHandlerNew.CloseComms();
+                this._msgHandlerNew.Dispose();
+            }
+            if (_comms != null) {
+                this._comms.Dispose();
+            }
             _comms = new TCPSocketClient();
             // The message handler is replaced, so anything queued on the earlier handler is not
             // carried over.
@@ -2724,14 +2731,9 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
         #region IDisposable Implementation
         private bool _disposed;
 
-        /// <summary>
-        /// Resources are released only when ConnStatusCallbackFn is null.
-        /// </summary>
         public void Dispose() {
-            if (ConnStatusCallbackFn == null) {
-                Dispose(true);
-                GC.SuppressFinalize(this);
-            }
+            Dispose(true);
+            GC.SuppressFinalize(this);
         }
 
         protected virtual void Dispose(bool disposing) {
