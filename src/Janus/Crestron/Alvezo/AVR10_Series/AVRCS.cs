@@ -452,7 +452,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
             IntegrationID = "JanusPlatformTemplate";
             // A handler is created here so queueCommand works before a connection exists;
             // CreateTCPConnection and CreateSerialConnection replace it.
-            _msgHandlerNew = new AVRMsgHandler(this);
+            _msgHandler = new AVRMsgHandler(this);
             _jcws = JanusCwsHelper.Get;
             _jcws.RegisterCws(this);
 
@@ -485,8 +485,8 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
             // Text goes to serial join 6 as a percentage and the raw level to analog join 1,
             // matching ZONE1_VOLUME_TXT and ZONE1_VOLUME.
             _zoneLevelHandlers[1].onFeedbackLevelChange = (float level) => {
-                StrOutCallbackFn(6, level.ToString() + "%");
-                AnalogOutCallbackFn(1, (ushort)level);
+                StrOutCallbackFn((ushort)SerialJoin.ZONE1_VOLUME_TXT, level.ToString() + "%");
+                AnalogOutCallbackFn((ushort)AnalogJoin.ZONE1_VOLUME, (ushort)level);
             };
 
             //  Zone 2 volume
@@ -498,8 +498,8 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
             };
             // Same as zone 1 but on serial join 7 and analog join 2.
             _zoneLevelHandlers[2].onFeedbackLevelChange = (float level) => {
-                StrOutCallbackFn(7, level.ToString() + "%");
-                AnalogOutCallbackFn(2, (ushort)level);
+                StrOutCallbackFn((ushort)SerialJoin.ZONE2_VOLUME_TXT, level.ToString() + "%");
+                AnalogOutCallbackFn((ushort)AnalogJoin.ZONE2_VOLUME, (ushort)level);
             };
         }
 
@@ -517,7 +517,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
 
         // Serial Connection
         private void serialOut(SimplSharpString strMessage) {
-            StrOutCallbackFn(1, strMessage);  
+            StrOutCallbackFn((ushort)SerialJoin.SERIAL_TX, strMessage);  
         }
         /// <summary>
         /// Incoming serial data from the host is handed to the serial port object; this throws if
@@ -529,12 +529,12 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
 
         // Shared
         private void SendConnStatus(SimplSharpString connStatus, ushort connState) {
-            StrOutCallbackFn(2, connStatus);  
-            DigitalOutCallbackFn(1, connState);
+            StrOutCallbackFn((ushort)SerialJoin.CONNECTION_STATUS, connStatus);  
+            DigitalOutCallbackFn((ushort)DigitalJoin.CONNECTED, connState);
         }
 
         // TCP Connecction
-        private AVRMsgHandler _msgHandlerNew;          
+        private AVRMsgHandler _msgHandler;          
         private SimplSharpString _strMessage = "";     
         private TCPSocketClient _comms;               
         private J_SerialPort _serialPort;              
@@ -548,7 +548,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
         /// disconnect.
         /// </summary>
         private void ConnectionStateChanged (int newState, int oldState) {
-            if (newState == 32767) {
+            if (newState == MessageHandlerBase.CONNECTED) {
                 DBG.d("CONNECTED");
 
                 // Panel updates are sent only on a change, so repeated connected reports do not
@@ -568,7 +568,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
 
                 // A disconnect is only reported after a connect was seen; from the initial null
                 // state nothing is sent.
-                if ((this._connected == true) && this._connected == true) {
+                if (this._connected == true) {
                     this._connected = false;
                     SendConnStatus("DISCONNECTED", 0);
                 }
@@ -720,7 +720,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
         private void sendToQueue(string cmd, string tag, int priority, int timeout, int retries) {
             DBG.dbin("sendToQueue", Encoding.ASCII.GetBytes(cmd));
             DBG.d("sendToQueue " + Debug.hexify(Encoding.ASCII.GetBytes(cmd)));
-            _msgHandlerNew.AddMessage(new MessageItem(cmd, tag, BlockTagsType.SINGLE, timeout, retries, priority));
+            _msgHandler.AddMessage(new MessageItem(cmd, tag, BlockTagsType.SINGLE, timeout, retries, priority));
         }
 
         /// <summary>
@@ -865,19 +865,19 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
         /// Indexed directly by zone number, so only zones 1 and 2 are valid; zone 0 or above 2
         /// throws on use.
         /// </summary>
-        private LevelHandler[] _zoneLevelHandlers = new LevelHandler[]{null, new LevelHandler(0, 99), new LevelHandler(0, 99)}; //note index 0 isn't used
+        private LevelHandler[] _zoneLevelHandlers = new LevelHandler[]{null, new LevelHandler((int)Volume.MIN, (int)Volume.MAX), new LevelHandler((int)Volume.MIN, (int)Volume.MAX)}; //note index 0 isn't used
         private bool _z1MuteState = false;
         private bool _z2MuteState = false;
         /// <summary>
         /// Cached panel-scale values used as the base for the Inc methods; the defaults equal each
         /// range's OFFSET, the unit's zero point.
         /// </summary>
-        private ushort _trebleEQ = 12;
-        private ushort _bassEQ = 12;
-        private ushort _balanceLevel = 6;
+        private ushort _trebleEQ = (ushort)Treble.OFFSET;
+        private ushort _bassEQ = (ushort)Bass.OFFSET;
+        private ushort _balanceLevel = (ushort)Balance.OFFSET;
         private ushort _lipSyncDelay = 0;
-        private ushort _subTrimLevel = 20;
-        private ushort _subStereoTrimLevel = 20;
+        private ushort _subTrimLevel = (ushort)SubTrim.OFFSET;
+        private ushort _subStereoTrimLevel = (ushort)SubStereoTrim.OFFSET;
         private ushort _dolbyLevellerSetting = 0;
         /// <summary>
         /// MaxValue marks that no room EQ reply has been seen yet.
@@ -962,42 +962,42 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
         void _onSendTrebleFB(AsyncTimer firedBy) { 
 
             _trebleEQ = _trebleFB;
-            StrOutCallbackFn(22,((_trebleEQ - 12).ToString() + "dB"));
-            AnalogOutCallbackFn(4, _trebleEQ);
+            StrOutCallbackFn((ushort)SerialJoin.TREBLE_TXT,((_trebleEQ - (int)Treble.OFFSET).ToString() + "dB"));
+            AnalogOutCallbackFn((ushort)AnalogJoin.TREBLE, _trebleEQ);
         }
         void _onSendBassFB(AsyncTimer firedBy) { 
             _bassEQ = _bassFB;
-            StrOutCallbackFn(21, ((_bassEQ - 12).ToString() + "dB"));
-            AnalogOutCallbackFn(3, _bassEQ);
+            StrOutCallbackFn((ushort)SerialJoin.BASS_TXT, ((_bassEQ - (int)Bass.OFFSET).ToString() + "dB"));
+            AnalogOutCallbackFn((ushort)AnalogJoin.BASS, _bassEQ);
         }
         void _onSendDolbyLevellerFB(AsyncTimer fireBy) { 
             _dolbyLevellerSetting = _dolbyLevellerFB;
-            StrOutCallbackFn(27, _dolbyLevellerSetting.ToString());
-            AnalogOutCallbackFn(9, _dolbyLevellerSetting);
+            StrOutCallbackFn((ushort)SerialJoin.DOLBY_LEVELLER_TXT, _dolbyLevellerSetting.ToString());
+            AnalogOutCallbackFn((ushort)AnalogJoin.DOLBY_LEVELLER, _dolbyLevellerSetting);
             // Any numeric leveller reply clears the leveller-off flag.
-            DigitalOutCallbackFn(55, 0);
+            DigitalOutCallbackFn((ushort)DigitalJoin.DOLBY_LEVELLER_IS_OFF, 0);
         }
         void _onSendBalanceFB(AsyncTimer firedBy) {    
             _balanceLevel = _balanceFB;
             // Balance text has no unit, only the signed offset from 6.
-            StrOutCallbackFn(23, (_balanceLevel - 6).ToString());
-            AnalogOutCallbackFn(5, _balanceLevel);
+            StrOutCallbackFn((ushort)SerialJoin.BALANCE_TXT, (_balanceLevel - (int)Balance.OFFSET).ToString());
+            AnalogOutCallbackFn((ushort)AnalogJoin.BALANCE, _balanceLevel);
         }
         void _onSendSubTrimFB(AsyncTimer firedBy) {
             _subTrimLevel = _subTrimFB;        
             // Integer division truncates toward zero, so levels 21 and 19 both show "0dB".
-            StrOutCallbackFn(25, ((_subTrimLevel - 20) / 2).ToString() + "dB");
-            AnalogOutCallbackFn((ushort)7, _subTrimLevel);      
+            StrOutCallbackFn((ushort)SerialJoin.SUBWOOFER_TRIM_TXT, ((_subTrimLevel - (int)SubTrim.OFFSET) / 2).ToString() + "dB");
+            AnalogOutCallbackFn((ushort)AnalogJoin.SUBWOOFER_TRIM, _subTrimLevel);      
         }
         void _onSendLipSyncFB(AsyncTimer firedBy) { 
             _lipSyncDelay = _lipSyncFB;
-            StrOutCallbackFn(24, (_lipSyncDelay.ToString() + "ms"));
-            AnalogOutCallbackFn(6, _lipSyncDelay);
+            StrOutCallbackFn((ushort)SerialJoin.LIPSYNC_TXT, (_lipSyncDelay.ToString() + "ms"));
+            AnalogOutCallbackFn((ushort)AnalogJoin.LIPSYNC, _lipSyncDelay);
         }
         void _onSendSubStereoTrimFB(AsyncTimer firedBy) { 
             _subStereoTrimLevel = _subStereoTrimFB;    
-            StrOutCallbackFn(26, ((_subStereoTrimLevel - 20) / 2).ToString() + "dB");
-            AnalogOutCallbackFn(8, _subStereoTrimLevel);       
+            StrOutCallbackFn((ushort)SerialJoin.SUBWOOFER_STEREO_TRIM_TXT, ((_subStereoTrimLevel - (int)SubStereoTrim.OFFSET) / 2).ToString() + "dB");
+            AnalogOutCallbackFn((ushort)AnalogJoin.SUBWOOFER_STEREO_TRIM, _subStereoTrimLevel);       
         }
         //resend Zone 1 source
         void _onZone1ResendSource(AsyncTimer firedBy) {
@@ -1013,7 +1013,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
         }
         //cancel DAB scanning
         void _onCancelDABScanning(AsyncTimer firedBy) {  
-            DigitalOutCallbackFn(44, 0);
+            DigitalOutCallbackFn((ushort)DigitalJoin.DAB_SCANNING, 0);
         }
         #endregion
         #region Feedback FB Commands
@@ -1049,7 +1049,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
             int software1 = Convert.ToByte(data[1]);
             int software2 = Convert.ToByte(data[2]);
             string SoftwareVer = software1.ToString() + "." + software2.ToString();
-            StrOutCallbackFn(3, SoftwareVer);
+            StrOutCallbackFn((ushort)SerialJoin.SOFTWARE_VERSION, SoftwareVer);
         }
 
         /// <summary>
@@ -1098,7 +1098,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
         }
 
         private void handleFMGenreFB(string data) {
-            StrOutCallbackFn(19, data);
+            StrOutCallbackFn((ushort)SerialJoin.FM_GENRE, data);
         }
 
         /// <summary>
@@ -1172,7 +1172,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
 
                 // Panel text drops the zone prefix, so "ZONE 1 NET" shows as "NET".
                 sourceTextTrimmed = sourceText.Replace("ZONE 1 ", "");
-                StrOutCallbackFn(4, sourceTextTrimmed);
+                StrOutCallbackFn((ushort)SerialJoin.ZONE1_CURRENT_SOURCE, sourceTextTrimmed);
 
                 //  Update Toggle Button Feedback
                 foreach (KeyValuePair<string, DigitalJoin> d in ZONE_1_SOURCE_FB) {
@@ -1235,7 +1235,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
                 }
 
                 sourceTextTrimmed = sourceText.Replace("ZONE 2 ", "");
-                StrOutCallbackFn(5, sourceTextTrimmed);
+                StrOutCallbackFn((ushort)SerialJoin.ZONE2_CURRENT_SOURCE, sourceTextTrimmed);
 
                 //  Update Toggle Button Feedback
                 foreach (KeyValuePair<string, DigitalJoin> d in ZONE_2_SOURCE_FB) {
@@ -1354,7 +1354,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
             }
         }
         private void handleRDSFB(string data) {
-            StrOutCallbackFn(20, data);
+            StrOutCallbackFn((ushort)SerialJoin.FM_RDS, data);
         }
         /// <summary>
         /// data[0] is the preset number and data[1] the preset type; types 1 and 2 are both shown
@@ -1387,64 +1387,49 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
         /// </summary>
         private void handleDecodeModeStereo(char data) {
             ushort mode = Convert.ToUInt16(data);
-            ushort feedbackValue;
             switch (mode) {
                 case 0x01:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.STEREO);
-                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, feedbackValue);
+                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, (ushort)DecodeMode.STEREO);
                     break;
                 case 0x02:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.MULTI_CHANNEL);
-                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, feedbackValue);    
+                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, (ushort)DecodeMode.MULTI_CHANNEL);    
                     break;
                 case 0x03:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.DTS_NEURAL_X);
-                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, feedbackValue);    
+                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, (ushort)DecodeMode.DTS_NEURAL_X);    
                     break;
                 case 0x04:
                 case 0x06:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.DOLBY_SURROUND);
-                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, feedbackValue);    
+                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, (ushort)DecodeMode.DOLBY_SURROUND);    
                     break;
                 case 0x07:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.NEO_6_CINEMA);
-                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, feedbackValue);    
+                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, (ushort)DecodeMode.NEO_6_CINEMA);    
                     break;
                 case 0x08:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.NEO_6_MUSIC);
-                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, feedbackValue);    
+                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, (ushort)DecodeMode.NEO_6_MUSIC);    
                     break;
                 case 0x09:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.FIVE_SEVEN_CH_STEREO);
-                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, feedbackValue);    
+                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, (ushort)DecodeMode.FIVE_SEVEN_CH_STEREO);    
                     break;
                 case 10:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.DTS_NEURAL_X);
-                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, feedbackValue);    
+                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, (ushort)DecodeMode.DTS_NEURAL_X);    
                     break;
                 case 11:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.RESERVED);
-                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, feedbackValue);    
+                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, (ushort)DecodeMode.RESERVED);    
                     break;
                 case 12:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.DTS_VIRTUAL_X);
-                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, feedbackValue);    
+                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, (ushort)DecodeMode.DTS_VIRTUAL_X);    
                     break;
                 case 13:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.DOLBY_VIRTUAL_HEIGHT);
-                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, feedbackValue);    
+                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, (ushort)DecodeMode.DOLBY_VIRTUAL_HEIGHT);    
                     break;
                 case 14:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.AURO_NATIVE);
-                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, feedbackValue);    
+                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, (ushort)DecodeMode.AURO_NATIVE);    
                     break;
                 case 15:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.AURO_MATIC_3D);
-                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, feedbackValue);    
+                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, (ushort)DecodeMode.AURO_MATIC_3D);    
                     break;
                 case 16:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.AURO_2D);
-                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, feedbackValue);    
+                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_STEREO, (ushort)DecodeMode.AURO_2D);    
                     break;
             }
         }
@@ -1454,64 +1439,49 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
         /// </summary>
         private void handleDecodeModeMultiChannel(char data) {
             ushort mode = Convert.ToUInt16(data);
-            ushort feedbackValue;
             switch (mode) {
                 case 0x01:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.STEREO);
-                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, feedbackValue);    
+                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, (ushort)DecodeMode.STEREO);    
                     break;
                 case 0x02:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.MULTI_CHANNEL);
-                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, feedbackValue);    
+                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, (ushort)DecodeMode.MULTI_CHANNEL);    
                     break;
                 case 0x03:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.DTS_NEURAL_X);
-                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, feedbackValue);    
+                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, (ushort)DecodeMode.DTS_NEURAL_X);    
                     break;
                 case 0x04:
                 case 0x06:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.DOLBY_SURROUND);
-                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, feedbackValue);   
+                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, (ushort)DecodeMode.DOLBY_SURROUND);   
                     break;
                 case 0x07:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.NEO_6_CINEMA);
-                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, feedbackValue);    
+                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, (ushort)DecodeMode.NEO_6_CINEMA);    
                     break;
                 case 0x08:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.NEO_6_MUSIC);
-                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, feedbackValue);    
+                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, (ushort)DecodeMode.NEO_6_MUSIC);    
                     break;
                 case 0x09:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.FIVE_SEVEN_CH_STEREO);
-                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, feedbackValue);  
+                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, (ushort)DecodeMode.FIVE_SEVEN_CH_STEREO);  
                     break;
                 case 10:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.DTS_NEURAL_X);
-                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, feedbackValue);   
+                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, (ushort)DecodeMode.DTS_NEURAL_X);   
                     break;
                 case 11:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.RESERVED);
-                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, feedbackValue);    
+                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, (ushort)DecodeMode.RESERVED);    
                     break;
                 case 12:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.DTS_VIRTUAL_X);
-                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, feedbackValue);    
+                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, (ushort)DecodeMode.DTS_VIRTUAL_X);    
                     break;
                 case 13:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.DOLBY_VIRTUAL_HEIGHT);
-                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, feedbackValue);    
+                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, (ushort)DecodeMode.DOLBY_VIRTUAL_HEIGHT);    
                     break;
                 case 14:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.AURO_NATIVE);
-                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, feedbackValue);   
+                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, (ushort)DecodeMode.AURO_NATIVE);   
                     break;
                 case 15:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.AURO_MATIC_3D);
-                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, feedbackValue);   
+                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, (ushort)DecodeMode.AURO_MATIC_3D);   
                     break;
                 case 16:
-                    feedbackValue = Convert.ToUInt16(DecodeMode.AURO_2D);
-                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, feedbackValue);   
+                    AnalogOutCallbackFn((ushort)AnalogJoin.DECODE_MODE_MULTI_CHANNEL, (ushort)DecodeMode.AURO_2D);   
                     break;
             }
         }
@@ -1546,19 +1516,19 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
             int freq1 = Convert.ToInt32(data[0]);
             int freq2 = Convert.ToInt32(data[1]);
             string freqStr = freq1.ToString() + "." + freq2.ToString();
-            StrOutCallbackFn(18, freqStr);
+            StrOutCallbackFn((ushort)SerialJoin.FM_FREQUENCY, freqStr);
         }
 
         private void handleDABStationFB(string data) {
-            StrOutCallbackFn(15, data);
+            StrOutCallbackFn((ushort)SerialJoin.DAB_STATION, data);
         }
 
         private void handleDABTypeFB(string data) {
-            StrOutCallbackFn(16, data);
+            StrOutCallbackFn((ushort)SerialJoin.DAB_METALINE1, data);
         }
 
         private void handleDABInfoFB(string data) {
-            StrOutCallbackFn(17, data);
+            StrOutCallbackFn((ushort)SerialJoin.DAB_METALINE2, data);
         }
         /// <summary>
         /// Values above 3 are treated as 0, so the panel shows "OFF" for any unknown mode.
@@ -1625,7 +1595,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
             _bassTimer.Stop();
             _bassTimer.CreateTimer(2000);
 
-            if (this._levelRequestPending.ContainsKey("BASS1")) this._levelRequestPending.Remove("BASS1");
+            _levelRequestPending.Remove("BASS1");
         }
 
         private void handleDolbyVolFB(string data) {
@@ -1650,8 +1620,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
                 DigitalOutCallbackFn((ushort)DigitalJoin.DOLBY_LEVELLER_IS_OFF, 1);
             }
             else {
-                char dolbyLevellerFB = data[0];
-                _dolbyLevellerFB = Convert.ToByte(dolbyLevellerFB);
+                _dolbyLevellerFB = Convert.ToByte(data[0]);
                 _dolbyLevellerTimer.Stop();
                 _dolbyLevellerTimer.CreateTimer(2000);
             }
@@ -1693,7 +1662,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
         /// The unit reports in 5 ms steps, so a raw 25 becomes 125 ms.
         /// </summary>
         private void handleLipSyncFB(char data) {
-            _lipSyncFB = (ushort)Convert.ToUInt16(data);
+            _lipSyncFB = Convert.ToUInt16(data);
             _lipSyncFB *= 5;
 
             _lipSyncTimer.Stop();
@@ -1772,13 +1741,13 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
         /// before the text is shown.
         /// </summary>
         private void handleNowPlayingFB(string data, string tag) {
-            byte threebytetag = data.Length > 0 ? Convert.ToByte(data[0]) : (byte)0;
-            if (threebytetag >= (byte)0xF0 && threebytetag <= (byte)0xF5) {
+            byte requestByte = data.Length > 0 ? Convert.ToByte(data[0]) : (byte)0;
+            if (requestByte >= 0xF0 && requestByte <= 0xF5) {
                 data = data.Substring(1);
                 // When the reply carries no queue tag, its request byte (0xF0 to 0xF5) becomes a
                 // single-character tag, matched by the one-character cases below.
                 if (tag == null || tag.Length == 0) {
-                    tag = ((char)threebytetag).ToString();
+                    tag = ((char)requestByte).ToString();
                 }
             }
 
@@ -1921,7 +1890,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
         /// <param name="data">The data.  Includes RC5 code number and any data values.</param>
         /// <param name="tag">The tag.</param>
         private void queueRC5Command(ushort zone, string data, string tag) {
-            queueRC5CommandNoReponse(zone, data, tag);
+            queueRC5CommandNoResponse(zone, data, tag);
         }
         /// <summary>
         /// Sends an RC5 command which queries zone. RC5 remote command with no valid (only ACK) response
@@ -1929,7 +1898,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
         /// <param name="zone">The zone of the amp.</param>
         /// <param name="data">The data.  Includes RC5 code number and any data values.</param>
         /// <param name="tag">The tag.</param>
-        private void queueRC5CommandNoReponse(ushort zone, string data, string tag) {
+        private void queueRC5CommandNoResponse(ushort zone, string data, string tag) {
             // RC5 key codes go out as a command with code 8, a 250 ms timeout and -2 retries,
             // since the unit only acknowledges them.
             string cmd = createCommand(zone, "\u0008", data);
@@ -1944,7 +1913,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
         /// </summary>
         public void CustomCommand(string inputBuffer) {
             if (inputBuffer != null)
-                _msgHandlerNew.AddMessage(new MessageItem(inputBuffer + "\r\n","CUSTOM_COMMAND", 5000, 1));
+                _msgHandler.AddMessage(new MessageItem(inputBuffer + "\r\n","CUSTOM_COMMAND", 5000, 1));
         }
 
         /// <summary>
@@ -1952,7 +1921,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
         /// </summary>
         public void fnRC5Command(ushort zone, SimplSharpString command){
             string key = command.ToString();
-            string data = (string)this.RC5_DATA[key];
+            string data = this.RC5_DATA[key];
             queueRC5Command(zone, data, key);
         }
 
@@ -2087,8 +2056,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
         private void _setVolume(ushort zone, ushort volume) {
             // Out-of-range values are only logged; nothing is sent.
             if (valueCheck(volume, (int)Volume.MAX, (int)Volume.MIN)) {
-                char temp = (char)volume;
-                string data = temp.ToString();
+                string data = ((char)volume).ToString();
 
                 // Marks the volume as pending until handleVolumeFB removes it.
                 this._levelRequestPending["VOL" + zone] = true;
@@ -2232,8 +2200,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
             if (valueCheck(eq, (int)Treble.MAX, (int)Treble.MIN)) {
                 string data = "";
                 if (val >= 0) {
-                    char temp = (char)val;
-                    data = temp.ToString();
+                    data = ((char)val).ToString();
                 }
                 else if (val < 0) {
                     data = ((char)(128 - val)).ToString();
@@ -2280,8 +2247,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
                 string data = "";
                 int val = eq - (int)Bass.OFFSET;
                 if (val >= 0) {
-                    char temp = (char)val;
-                    data = temp.ToString();
+                    data = ((char)val).ToString();
                 }
                 else if (val < 0) {
                     data = ((char)(128 - val)).ToString();
@@ -2322,8 +2288,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
                 string data = "";
                 int val = level - (int)Balance.OFFSET;
                 if (val >= 0) {
-                    char temp = (char)val;
-                    data = temp.ToString();
+                    data = ((char)val).ToString();
                 }
                 else if (val < 0) {
                     data = ((char)(128 - val)).ToString();
@@ -2365,8 +2330,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
         //** SET DELAY BETWEEN 0 - 250ms in STEP OF 5
         public void fnSetLipSync(ushort delay) {
             if (valueCheck(delay, (int)LipSync.MAX, (int)LipSync.MIN)) {
-                char temp = (char)(delay / 5);
-                string data = temp.ToString();
+                string data = ((char)(delay / 5)).ToString();
 
                 _lipSyncDelay = delay;
 
@@ -2406,10 +2370,9 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
                 string data = "";
                 int val = level - (int)SubTrim.OFFSET;
                 if (val >= 0) {
-                    char temp = (char)val;
-                    data = temp.ToString();
+                    data = ((char)val).ToString();
                 }
-                else if (val - (int)SubTrim.OFFSET < 0) {
+                else if (val < 0) {
                     data = ((char)(128 - val)).ToString();
                 }
 
@@ -2451,8 +2414,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
                 string data = "";
                 int val = level - (int)SubStereoTrim.OFFSET;
                 if (val >= 0) {
-                    char temp = (char)val;
-                    data = temp.ToString();
+                    data = ((char)val).ToString();
                 }
                 else if (val < 0) {
                     data = ((char)(128 - val)).ToString();
@@ -2578,8 +2540,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
         /// </summary>
         public void fnSetDolbyLeveller(ushort level) {
             if (valueCheck(level, (int)DolbyLeveller.MAX, (int)DolbyLeveller.MIN)) {
-                char temp = (char)level;
-                string data = temp.ToString();
+                string data = ((char)level).ToString();
                 queueCommand(1, "9", data, "DOLBY LEVELLER");
 
                 _dolbyLevellerSetting = level;
@@ -2628,8 +2589,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
             else {
                 _roomEqMode = mode;
             }
-            char temp = (char)mode;
-            string data = temp.ToString();
+            string data = ((char)mode).ToString();
             queueCommand(1, "7", data, "ROOMEQ");
             AnalogOutCallbackFn((ushort)AnalogJoin.ROOM_EQ_MODE, _roomEqMode);
             StrOutCallbackFn((ushort)SerialJoin.ROOM_EQ_TXT, _roomEqMode == 0 ? "OFF" : "EQ" + _roomEqMode);
@@ -2690,9 +2650,9 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
             DBG.i("CreateTCPConnection,  " + Ip_Address + " port = " + Port);
 
             // A connection made before is closed and released.
-            if (_msgHandlerNew != null) {
-                this._msgHandlerNew.CloseComms();
-                this._msgHandlerNew.Dispose();
+            if (_msgHandler != null) {
+                this._msgHandler.CloseComms();
+                this._msgHandler.Dispose();
             }
             if (_comms != null) {
                 this._comms.Dispose();
@@ -2701,10 +2661,10 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
             // The message handler is replaced, so anything queued on the earlier handler is not
             // carried over.
             _comms.Initialise(Ip_Address, Port, 32000);
-            _msgHandlerNew = new AVRMsgHandler(this);
-            _msgHandlerNew.onConnectStateChanged += ConnectionStateChanged;
-            _msgHandlerNew.Initialize(_comms);
-            _msgHandlerNew.OpenComms();
+            _msgHandler = new AVRMsgHandler(this);
+            _msgHandler.onConnectStateChanged += ConnectionStateChanged;
+            _msgHandler.Initialize(_comms);
+            _msgHandler.OpenComms();
             // The first Poll has _pollState 0 only if nothing polled before, in which case every
             // query is sent at once.
             Poll();
@@ -2715,10 +2675,10 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
             _serialPort = new J_SerialPort();
             _serialPort.SerialTxDelegate = serialOut;
             DBG.d("Serial connection created");
-            _msgHandlerNew = new AVRMsgHandler(this);
-            _msgHandlerNew.onConnectStateChanged += ConnectionStateChanged;
-            _msgHandlerNew.Initialize(_serialPort);
-            _msgHandlerNew.OpenComms();
+            _msgHandler = new AVRMsgHandler(this);
+            _msgHandler.onConnectStateChanged += ConnectionStateChanged;
+            _msgHandler.Initialize(_serialPort);
+            _msgHandler.OpenComms();
             Poll();
         }
 
@@ -2774,9 +2734,9 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
                 this._zone1SourceTimer.Dispose();
                 this._zone2SourceTimer.Dispose();
                 // The handler is disposed before CloseComms is called on it.
-                if (_msgHandlerNew != null) {
-                    this._msgHandlerNew.Dispose();
-                    this._msgHandlerNew.CloseComms();
+                if (_msgHandler != null) {
+                    this._msgHandler.Dispose();
+                    this._msgHandler.CloseComms();
                 }
                 if (_comms != null) {
                     this._comms.Dispose();
@@ -2789,14 +2749,14 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
 
         #region IJanusCwsImplementation
         public void Connect() {
-            if (_msgHandlerNew != null) {
-                this._msgHandlerNew.OpenComms();
+            if (_msgHandler != null) {
+                this._msgHandler.OpenComms();
             }
         }
 
         public void Disconnect() {
-            if (_msgHandlerNew != null) {
-                this._msgHandlerNew.CloseComms();
+            if (_msgHandler != null) {
+                this._msgHandler.CloseComms();
             }
         }
 
@@ -2805,9 +2765,9 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
         /// the reconnect.
         /// </summary>
         public void Reconnect() {
-            if (_msgHandlerNew != null) {
-                this._msgHandlerNew.CloseComms();
-                this._msgHandlerNew.OpenComms();
+            if (_msgHandler != null) {
+                this._msgHandler.CloseComms();
+                this._msgHandler.OpenComms();
             }
         }
         #endregion
@@ -2826,12 +2786,12 @@ namespace Janus.Crestron.Alvezo.AVR10_Series {
             DBG.d(string.Format("YourDriver Handling : {0}", context.Request.Path));
 
             string[] pathComponents = context.Request.Path.Split(new char[] { '/' });
-            if (pathComponents.Last<string>().ToLower() == "debug") {
+            if (pathComponents.Last().ToLower() == "debug") {
                 DBG.BroadcastSetupFromContext(context);
             }
             else {
                 context.Response.StatusCode = 202;
-                context.Response.Write(string.Format(""), true);
+                context.Response.Write("", true);
             }
         }
         #endregion
