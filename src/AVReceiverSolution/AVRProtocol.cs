@@ -25,7 +25,7 @@ namespace AVReceiverSolution
         protected string _ipAddress;
         protected uint[] _volume;
         protected bool _mute = false;
-        protected bool _Connected = false;
+        protected bool _connected = false;
         private AsyncTimer _connectedDelay;
 
         private AAvrZone _zone2 = null;
@@ -104,7 +104,7 @@ namespace AVReceiverSolution
             instance.StrOutArrayCallbackFn = new AVRCS.StringArrayParamDelegate(stringArrayProc);
             
             // Limits Polling
-            instance.limitPoll = 1;
+            instance.limitPoll = (int)AVRCS.PollMode.HOME;
 
             instance.CreateTCPConnection(_ipAddress, 50000);
             DBG.e("IP Address " + _ipAddress);
@@ -148,21 +148,21 @@ namespace AVReceiverSolution
 
             switch (type)
                 {
-                case 2: // unit is on
+                case (ushort)AVRCS.DigitalJoin.UNIT_IS_ON:
                     if (value == 1)
                     {
                         DBG.i("AVRCS.DigitalJoin.UNIT_IS_ON ON");
                         DeConstructPower("ON");
                     }
                     break;
-                case 3: // unit is off
+                case (ushort)AVRCS.DigitalJoin.UNIT_IS_OFF:
                     if (value == 1)
                     {
                         DBG.i("Unit Power is set to off");
                         DeConstructPower("OFF");
                     }
                     break;
-                case 36: // zone 1 mute on
+                case (ushort)AVRCS.DigitalJoin.ZONE1_MUTE_IS_ON:
                     if (value == 1)
                     {
                         _mute = true;
@@ -173,7 +173,7 @@ namespace AVReceiverSolution
 						FireEvent(AvrStateObjects.Volume, volTemp);
                     }
                     break;
-                case 37: // zone 1 mute off
+                case (ushort)AVRCS.DigitalJoin.ZONE1_MUTE_IS_OFF:
                     if (value == 1)
                     {
                         _mute = false;
@@ -184,7 +184,7 @@ namespace AVReceiverSolution
                         FireEvent(AvrStateObjects.Volume, volTemp);
                     }
                     break;
-                case 38: // zone 2 mute on
+                case (ushort)AVRCS.DigitalJoin.ZONE2_MUTE_IS_ON:
                     try
                     {
                     if (value == 1)
@@ -197,7 +197,7 @@ namespace AVReceiverSolution
                         DBG.e("_zone2 is null");
                     }
                     break;
-                case 39: // zone 2 mute off
+                case (ushort)AVRCS.DigitalJoin.ZONE2_MUTE_IS_OFF:
                     try
                     {
                         if (value == 1)
@@ -210,16 +210,16 @@ namespace AVReceiverSolution
                         DBG.e("_zone2 is null");
                     }
                     break;
-                case 1: // connected to unit
+                case (ushort)AVRCS.DigitalJoin.CONNECTED:
                     if (value == 1)
                     {
                         DBG.i("Connection State Set to true");
-                        _Connected = true;
+                        _connected = true;
                     }
                     else
                     {
                         DBG.i("Connection State Set to false");
-                    _Connected = false;
+                    _connected = false;
                     }
                     
                     _connectedDelay.Stop();
@@ -234,7 +234,7 @@ namespace AVReceiverSolution
         private void _SendConnectedFB(AsyncTimer firedBy)
         {
             _connectedDelay.Stop();
-            ConnectionChanged(_Connected);
+            ConnectionChanged(_connected);
         }
 
         private void analogFeedbackProc(UInt16 type, UInt16 value)
@@ -243,7 +243,7 @@ namespace AVReceiverSolution
             switch (type)
             {
                 // ZONE 1
-                case 1: // zone 1 volume
+                case (ushort)AVRCS.AnalogJoin.ZONE1_VOLUME:
                     #region Zone 1 Volume
                     _volume[0] = value;
 
@@ -254,7 +254,7 @@ namespace AVReceiverSolution
                     #endregion
                     break;
                 // ZONE 2
-                case 2: // zone 2 volume
+                case (ushort)AVRCS.AnalogJoin.ZONE2_VOLUME:
                     try
                     {
                         _zone2.VolumePercent = value;
@@ -264,7 +264,7 @@ namespace AVReceiverSolution
                         DBG.e("_zone2 is null");
                     }
                     break;
-                case 3: // bass level
+                case (ushort)AVRCS.AnalogJoin.BASS:
                     {
                         #region Bass
                         try
@@ -282,7 +282,7 @@ namespace AVReceiverSolution
                         #endregion
                         break;
                     }
-                case 4: // treble level
+                case (ushort)AVRCS.AnalogJoin.TREBLE:
                     {
                         #region Treble
                         try
@@ -330,13 +330,13 @@ namespace AVReceiverSolution
 
         public override void MuteOn()
         {
-            DBG.i(String.Format("MuteOn"));
+            DBG.i("MuteOn");
             instance.fnMute(1, "ZONE 1 MUTE ON");
         }
 
         public override void MuteOff()
         {
-            DBG.i(String.Format("MuteOff"));
+            DBG.i("MuteOff");
             instance.fnMute(1, "ZONE 1 MUTE OFF");
         }
 
@@ -354,8 +354,7 @@ namespace AVReceiverSolution
         {
 
             //Scaled
-            uint i = (UInt16)Math.Ceiling(Scale(volume, 0, 100, 0, MaxVolume));
-            instance.fnSetVolume(1, (UInt16)i);
+            instance.fnSetVolume(1, (UInt16)Math.Ceiling(Scale(volume, 0, 100, 0, MaxVolume)));
             UnscaledRampingVolumeIs = volume;
             UnscaledVolumeIs = volume;
         }
@@ -535,8 +534,7 @@ namespace AVReceiverSolution
         public override bool OverrideZoneSetVolume(CommonCommandGroupType zone, uint volume)
         {
             //Scaled
-            uint i = (UInt16)Math.Ceiling(Scale(volume, 0, 100, 0, MaxVolume));
-            instance.fnSetVolume(2, (UInt16)i);
+            instance.fnSetVolume(2, (UInt16)Math.Ceiling(Scale(volume, 0, 100, 0, MaxVolume)));
             return true;
         }
 
