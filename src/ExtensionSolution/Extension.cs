@@ -39,7 +39,7 @@ namespace ExtensionSolution
     //Console Command Debugging
     public void ConsoleCommand(string cmd)
     {
-      var cmdParams = cmd.ToString().Split(' ');
+      var cmdParams = cmd.Split(' ');
       if ( cmdParams[0].ToLower().Contains("debug") )
         Debug.ConsoleCommand(cmdParams);
     }
@@ -77,7 +77,7 @@ namespace ExtensionSolution
 
       _updateSurroundModes(_stereoModes);
 
-	  _instance.limitPoll = 2;
+	  _instance.limitPoll = (int)AVRCS.PollMode.EXTENSION;
       
       _instance.CreateTCPConnection(address.ToString(), 50000);
 
@@ -127,7 +127,7 @@ namespace ExtensionSolution
 		{
 		  return;
 		}
-	  _ui.Tile.Icon = _deviceState ? "icRemoteRegular" : "icRemoteRegular";
+	  _ui.Tile.Icon = "icRemoteRegular";
 	  _ui.Tile.Status = ""; 
 	}
 
@@ -199,12 +199,12 @@ namespace ExtensionSolution
       }
       
 	}
-    #region Analogue Feedback Proc
+    #region Feedback Procs
     void digitalFeedbackProc(ushort type, ushort value)
 	{
 		switch (type)
 		{
-			case 1: 
+			case (ushort)AVRCS.DigitalJoin.CONNECTED:
 				if (value == 1) 
 				{
 				  Connected = true;
@@ -215,7 +215,7 @@ namespace ExtensionSolution
 				}
 				break;
 
-            case 64:
+            case (ushort)AVRCS.DigitalJoin.ZONE1_IS_STEREO:
                 if (value == 1 && !_stereoMode)
                 {
                     _stereoMode = true;
@@ -223,7 +223,7 @@ namespace ExtensionSolution
                 }
                 break;
 
-            case 65:
+            case (ushort)AVRCS.DigitalJoin.ZONE1_IS_MULTI_CHAN:
                 if (value == 1 && _stereoMode)
                 {
                     _stereoMode = false;
@@ -236,7 +236,7 @@ namespace ExtensionSolution
 	{
 		switch (type)
 		{
-			case	11:
+			case (ushort)AVRCS.AnalogJoin.DECODE_MODE_STEREO:
                 if (_stereoMode)
                 {
                     DBG.d("analogFeedbackProc :: Stereo");
@@ -244,7 +244,7 @@ namespace ExtensionSolution
                 }
                 break;
 
-            case    12:
+            case (ushort)AVRCS.AnalogJoin.DECODE_MODE_MULTI_CHANNEL:
                 if (!_stereoMode)
                 {
                     DBG.d("analogFeedbackProc :: Multi Channel");
@@ -268,43 +268,43 @@ namespace ExtensionSolution
       DBG.d("_updateSurroundLabel Value :: " + value);
       switch (value)
       {
-        case    00001:
+        case (ushort)AVRCS.DecodeMode.STEREO:
             _currentModeLabel.Line1Label = "Stereo";
           break;
-        case    00002:
+        case (ushort)AVRCS.DecodeMode.MULTI_CHANNEL:
             _currentModeLabel.Line1Label = "Multi-Channel";
           break;
-        case    00007:
+        case (ushort)AVRCS.DecodeMode.DTS_NEURAL_X:
             _currentModeLabel.Line1Label = "DTS Neural:X";
           break;
-        case    00003:
+        case (ushort)AVRCS.DecodeMode.DOLBY_SURROUND:
             _currentModeLabel.Line1Label = "Dolby Surround";
           break;
-        case    00004:
+        case (ushort)AVRCS.DecodeMode.NEO_6_CINEMA:
             _currentModeLabel.Line1Label = "Neo:6 Cinema";
           break;
-        case    00005:
+        case (ushort)AVRCS.DecodeMode.NEO_6_MUSIC:
             _currentModeLabel.Line1Label = "Neo:6 Music";
           break;
-        case    00006:
+        case (ushort)AVRCS.DecodeMode.FIVE_SEVEN_CH_STEREO:
             _currentModeLabel.Line1Label = "5/7 Channel Stereo";
           break;
-        case    00009:
+        case (ushort)AVRCS.DecodeMode.RESERVED:
             _currentModeLabel.Line1Label = "Reserved";
           break;
-        case    00010:
+        case (ushort)AVRCS.DecodeMode.DOLBY_VIRTUAL_HEIGHT:
             _currentModeLabel.Line1Label = "Dolby Virtual Height";
           break;
-        case    00008:
+        case (ushort)AVRCS.DecodeMode.DTS_VIRTUAL_X:
             _currentModeLabel.Line1Label = "DTS Virtual:X";
           break;
-        case    00011:
+        case (ushort)AVRCS.DecodeMode.AURO_NATIVE:
             _currentModeLabel.Line1Label = "Auro Native";
           break;
-        case    00012:
+        case (ushort)AVRCS.DecodeMode.AURO_MATIC_3D:
             _currentModeLabel.Line1Label = "Auro-Matic 3D";
           break;
-        case    00013:
+        case (ushort)AVRCS.DecodeMode.AURO_2D:
             _currentModeLabel.Line1Label = "Auro-2D";
           break;
       }
@@ -338,7 +338,7 @@ namespace ExtensionSolution
 	#endregion
 
 
-	#region Imlpementation of ITcp
+	#region Implementation of ITcp
 	int ITcp.Port
 	{
 	  get
