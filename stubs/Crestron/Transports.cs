@@ -10,7 +10,7 @@ namespace Crestron.RAD.Common.Transports
     {
         public Action<bool> ConnectionChanged { get; set; }
 
-        public abstract void SendMethod(string message, object[] paramaters);
+        public abstract void SendMethod(string message, object[] parameters);
 
         public abstract void Start();
 
@@ -22,7 +22,7 @@ namespace Crestron.RAD.Common.Transports
     /// </summary>
     public class TcpTransport : ATransportDriver
     {
-        public override void SendMethod(string message, object[] paramaters)
+        public override void SendMethod(string message, object[] parameters)
         {
         }
 

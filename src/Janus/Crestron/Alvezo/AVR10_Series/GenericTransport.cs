@@ -5,7 +5,7 @@ namespace Janus.Crestron.Alvezo.AVR10_Series
 {
     public class GenericTransport : ATransportDriver
     {		
-        public override void SendMethod(string message, object[] paramaters)
+        public override void SendMethod(string message, object[] parameters)
         {
         }
 		
