@@ -122,7 +122,7 @@ namespace Janus.Debug
         {
             if (ConsoleCommand != null && !string.IsNullOrEmpty(consoleCommand))
             {
-                string[] commandParam = consoleCommand.ToString().Split(' ');
+                string[] commandParam = consoleCommand.Split(' ');
                 this.ConsoleCommand(this, new DebugConsoleCommand(commandParam));
             }
         }
